@@ -71,7 +71,13 @@ namespace BradaNex
             Hide();
             frmAddProject objfrmAddProject = new frmAddProject();
             objfrmAddProject.IsCameFromAskToAddProjectForm = true;
-            objfrmAddProject.ShowDialog();
+            // Hiding does not end this modal prompt, so after a project is added the prompt is
+            // closed by code, as Go does.
+            if (objfrmAddProject.ShowDialog() == DialogResult.OK)
+            {
+                isFormClosedByCode = true;
+                CloseThisForm();
+            }
 
             clsGeneral.isCameFromAskToAddProject = true;
         }

@@ -49,7 +49,7 @@ namespace BradaNex
             cbfooter.SetFontAndSize(helv, 9);
             cbfooter.SetTextMatrix(document.Left, textBase);
             cbfooter.ShowText(text);
-            cbfooter.SetColorFill(iTextSharp.text.BaseColor.BLUE);
+            cbfooter.SetColorFill(iTextSharp.text.BaseColor.Blue);
             cbfooter.ShowText("www.vendor-site.example");
             cbfooter.EndText();
             // total is created in OnOpenDocument, which must run before the first page starts.
