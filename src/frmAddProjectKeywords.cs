@@ -126,9 +126,9 @@ namespace BradaNex
                 // whatever BindKeywordGroups selected.
                 if (dtblKeywordInitial.Rows[0]["intProjectKeywordGroupID"].ToString() != string.Empty)
                 {
-                    // The value is set as a string because BindKeywordGroups fills the value
-                    // column with strings such as "0".
-                    cboKeywordGroup.SelectedValue = Convert.ToString(dtblKeywordInitial.Rows[0]["intProjectKeywordGroupID"]);
+                    // The value is set as stored, since the combo's value column holds the
+                    // same integer type and Mono matches a value only of that type.
+                    cboKeywordGroup.SelectedValue = dtblKeywordInitial.Rows[0]["intProjectKeywordGroupID"];
                 }
                 txtKeyword.Focus();
             }

@@ -610,7 +610,9 @@ namespace BradaNex
         {
             if (ShowStatus != null)
                 ShowStatus("Running");
-            if (tRank.IsAlive && tRank.ThreadState == System.Threading.ThreadState.Suspended)
+            // A thread paused while asleep reports SuspendRequested with WaitSleepJoin, so the
+            // flags are tested rather than compared.
+            if (tRank.IsAlive && (tRank.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
                 tRank.Resume();
             this.btnResume.Enabled = false;
             this.btnPause.Enabled = true;
@@ -618,17 +620,13 @@ namespace BradaNex
         private void btnStop_Click(object sender, EventArgs e)
         {
             CurrentIndex = 1;
-            // A suspended thread is resumed before it is aborted. Aborting it while still
-            // suspended would not let it end.
-            if (tRank.ThreadState == System.Threading.ThreadState.Running)
-            {
-                tRank.Abort();
-            }
-            else if (tRank.ThreadState == System.Threading.ThreadState.Suspended)
-            {
+            // A suspended thread, or one paused while asleep, is resumed before it is aborted.
+            // Aborting it while still suspended would not let it end. A running thread spends
+            // most of its time asleep, so any live thread is aborted.
+            if ((tRank.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
                 tRank.Resume();
+            if (tRank.IsAlive)
                 tRank.Abort();
-            }
             this.btnFetchResult.Enabled = true;
             this.btnPause.Enabled = false;
             this.btnResume.Enabled = false;

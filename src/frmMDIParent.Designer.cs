@@ -228,6 +228,7 @@ namespace BradaNex
             this.dgvSearchEngine.RowHeadersVisible = false;
             this.dgvSearchEngine.Size = new System.Drawing.Size(184, 435);
             this.dgvSearchEngine.TabIndex = 3;
+            this.dgvSearchEngine.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSearchEngine_CellContentClick);
             // 
             // Selection
             // 

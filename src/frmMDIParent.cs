@@ -132,6 +132,14 @@ namespace BradaNex
         }
 
         /// <summary>
+        /// Commits a tick at once, so a scan started next reads it.
+        /// </summary>
+        private void dgvSearchEngine_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dgvSearchEngine.EndEdit();
+        }
+
+        /// <summary>
         /// Choosing a project, by code or by hand, makes it the one a scan searches for.
         /// </summary>
         private void cboProject_SelectedIndexChanged(object sender, EventArgs e)
