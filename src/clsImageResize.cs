@@ -14,7 +14,7 @@ namespace BradaNex
 		private static string ThumbSuffix="_thumb";
 		public static void GenerateThumb(string ImagePath,int Width,int Height)
 		{
-			string NewImagePath=Path.GetDirectoryName(ImagePath)+"\\"+GetThumImageName(ImagePath);
+			string NewImagePath=Path.GetDirectoryName(ImagePath)+Path.DirectorySeparatorChar+GetThumImageName(ImagePath);
 			// File.Copy throws if the thumbnail already exists, so a second call for the same
 			// image fails.
 			File.Copy(ImagePath,NewImagePath);
@@ -79,7 +79,7 @@ namespace BradaNex
 					// locked.
 					throw new System.Exception("File Format "+ext+" Not Supported.");
 			}
-			String path=Path.GetDirectoryName(ImagePath)+@"\";
+			String path=Path.GetDirectoryName(ImagePath)+Path.DirectorySeparatorChar;
 			// The result goes to a new name first because the source file is still held open by
 			// Image.FromFile.
 			String fname=Path.GetRandomFileName();

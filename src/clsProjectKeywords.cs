@@ -345,6 +345,7 @@ namespace BradaNex
             // entry throws FormatException before any SQL runs. An empty or comma-only input
             // yields "", which makes the IN clause invalid SQL.
             return string.Join(",", keywordIds.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)
+                .Where(id => id.Trim().Length > 0)
                 .Select(id => int.Parse(id.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture))
                 .ToArray());
         }

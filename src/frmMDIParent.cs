@@ -33,13 +33,15 @@ namespace BradaNex
         /// </summary>
         public void BindProjects()
         {
+            // Binding selects the first project, which changes GenProjectID, so it is kept first.
+            int? intProjectID = clsGeneral.GenProjectID;
             cboProject.DataSource = new clsProject().FetchProjectList();
             cboProject.DisplayMember = "strProjectName";
             cboProject.ValueMember = "intProjectID";
             cboProject.SelectedIndex = -1;
             for (int i = 0; i < cboProject.Items.Count; i++)
             {
-                if (clsGeneral.GenProjectID.HasValue && Convert.ToInt32(((DataRowView)cboProject.Items[i])["intProjectID"]) == clsGeneral.GenProjectID.Value)
+                if (intProjectID.HasValue && Convert.ToInt32(((DataRowView)cboProject.Items[i])["intProjectID"]) == intProjectID.Value)
                     cboProject.SelectedIndex = i;
             }
         }
