@@ -139,7 +139,6 @@ namespace BradaNex
             this.Name = "frmAddProject";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Add New Project";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmAddProject_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.errorProject)).EndInit();
             this.pnlContainer.ResumeLayout(false);
             this.pnlContainer.PerformLayout();

@@ -18,7 +18,8 @@ namespace BradaNex
         #region "   Properties   "
         private bool _IsCameFromAskToAddProjectForm;
         /// <summary>
-        /// True when the project prompt opened this dialog, so cancelling leaves no project chosen.
+        /// True when the project prompt opened this dialog: closed without a save, no project is
+        /// chosen, and the prompt then ends the program as when it is closed itself.
         /// </summary>
         public bool IsCameFromAskToAddProjectForm
         {
@@ -80,16 +81,6 @@ namespace BradaNex
         {
             clsGeneral.isCancelEditing = true;
             this.Close();
-        }
-
-        /// <summary>
-        /// Closed without a save after coming from the prompt, no project has been chosen, so
-        /// the program ends as it does when the prompt itself is closed.
-        /// </summary>
-        private void frmAddProject_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            if (this.DialogResult != DialogResult.OK && IsCameFromAskToAddProjectForm)
-                Application.Exit();
         }
 
         private void txtProjectName_TextChanged(object sender, EventArgs e)

@@ -71,13 +71,11 @@ namespace BradaNex
             Hide();
             frmAddProject objfrmAddProject = new frmAddProject();
             objfrmAddProject.IsCameFromAskToAddProjectForm = true;
-            // Hiding does not end this modal prompt, so after a project is added the prompt is
-            // closed by code, as Go does.
+            // Hiding does not end this modal prompt, so it is closed here: by code, as Go does,
+            // after a project is added; otherwise as when the user closes it.
             if (objfrmAddProject.ShowDialog() == DialogResult.OK)
-            {
                 isFormClosedByCode = true;
-                CloseThisForm();
-            }
+            CloseThisForm();
 
             clsGeneral.isCameFromAskToAddProject = true;
         }

@@ -120,7 +120,15 @@ namespace BradaNex
         private void frmMDIParent_Shown(object sender, EventArgs e)
         {
             BindSearchEngines();
-            ShowChild("frmHome");
+            try
+            {
+                ShowChild("frmHome");
+            }
+            catch (ObjectDisposedException)
+            {
+                // The project prompt was closed while frmHome loaded: Application.Exit has
+                // already closed the windows and the program ends.
+            }
         }
 
         private void pbSearchRank_Click(object sender, EventArgs e)
