@@ -69,7 +69,8 @@ namespace SearchEngineStandIn
         {
             string[] words = Words(query).Distinct().ToArray();
             return documents
-                .Select((doc, index) => new { doc, index, score = words.Count(w => Words(doc[1] + " " + doc[2]).Contains(w)) })
+                .Select((doc, index) => new { doc, index, held = new HashSet<string>(Words(doc[1] + " " + doc[2])) })
+                .Select(r => new { r.doc, r.index, score = words.Count(w => r.held.Contains(w)) })
                 .Where(r => r.score > 0)
                 .OrderByDescending(r => r.score).ThenBy(r => r.index)
                 .Select(r => r.doc).ToList();

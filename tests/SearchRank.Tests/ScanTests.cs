@@ -114,13 +114,21 @@ namespace SearchRank.Tests
             Assert.Equal(4L, best.Rows[0]["intUniqueBestRank"]);
         }
 
-        [Fact]
-        public void ResumeAfterAPauseWhileAsleepGoesOnToTheEnd()
+        /// <summary>
+        /// Starts a scan with a one-second delay and pauses it while the rank thread sleeps.
+        /// </summary>
+        private void StartAndPauseWhileAsleep()
         {
             PrepareScan(1);
             Start();
             Assert.True(SpinWait.SpinUntil(() => (RankThread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 5000));
             TestDatabase.Call(home, "btnPause_Click", this, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void ResumeAfterAPauseWhileAsleepGoesOnToTheEnd()
+        {
+            StartAndPauseWhileAsleep();
             Assert.Equal("Paused", Status);
             TestDatabase.Call(home, "btnResume_Click", this, EventArgs.Empty);
             Assert.True(RankThread.Join(20000));
@@ -131,10 +139,7 @@ namespace SearchRank.Tests
         [Fact]
         public void StopEndsTheScanAndMarksTheWaitingRows()
         {
-            PrepareScan(1);
-            Start();
-            Assert.True(SpinWait.SpinUntil(() => (RankThread.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 5000));
-            TestDatabase.Call(home, "btnPause_Click", this, EventArgs.Empty);
+            StartAndPauseWhileAsleep();
             TestDatabase.Call(home, "btnStop_Click", this, EventArgs.Empty);
             Assert.True(RankThread.Join(2000));
             Assert.Equal("Stopped", Status);
