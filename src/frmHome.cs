@@ -442,7 +442,13 @@ namespace BradaNex
                     strBody.Append("<tr><td><b>Date and Time:</b> " + DateTime.Now + "</td></tr>");
                     strBody.Append("<tr><td><b>Domain Name:</b> " + lblProjectName.Text + "</td></tr>");
                     strBody.Append("<tr><td><b>Keyword:</b> " + keywordName + "</td></tr>");
-                    strBody.Append("<tr><td><b>Search Engine:</b> " + SearchEngineURL + "</td></tr>");
+                    // The engine is the one of the row being scanned, whose "index" cell equals
+                    // CurrentIndex; with no such row the line stays empty.
+                    string strSearchEngineUrl = string.Empty;
+                    foreach (DataGridViewRow row in dgvSearchResult.Rows)
+                        if (CurrentIndex == Convert.ToInt32(row.Cells["index"].Value))
+                            strSearchEngineUrl = Convert.ToString(row.Cells["SearchEngineUrl"].Value);
+                    strBody.Append("<tr><td><b>Search Engine:</b> " + strSearchEngineUrl + "</td></tr>");
                     strBody.Append("<tr><td><b>Error Message:</b> " + errorMSg + "</td></tr>");
                     strBody.Append("<tr><td><b>Stack Trace:</b> " + strTrace + "</td></tr>");
                     strBody.Append("<tr><td><b>Inner Exception:</b> " + strInnerException + "</td></tr>");

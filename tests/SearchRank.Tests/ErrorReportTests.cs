@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using BradaNex;
 using Xunit;
@@ -81,6 +82,10 @@ namespace SearchRank.Tests
             Thread server = new Thread(() => mail = ReceiveOneMail(smtp));
             server.Start();
 
+            // The scan is on its first row (index 1); another engine's row stands before it.
+            DataGridView grid = TestDatabase.Field<DataGridView>(home, "dgvSearchResult");
+            grid.Rows.Add(2, "Google UK", "", "garden tools", keyword, 2, "Waiting...", "www.google.co.uk/search?q=keyword");
+            grid.Rows.Add(1, "Google US", "", "garden tools", keyword, 1, "4", "www.google.com/search?q=keyword&gl=us");
             TestDatabase.Scalar("DROP TABLE tblBestRank");
             TestDatabase.Call(home, "InsertProjectSearchResult", keyword, 1, 4, "http://www.example.com/", 3, "garden tools");
 
@@ -88,6 +93,7 @@ namespace SearchRank.Tests
             smtp.Stop();
             Assert.Contains("RCPT TO:<admin@example.com>", mail);
             Assert.Contains("Error in Saving Rank in Database", mail);
+            Assert.Contains("<b>Search Engine:</b> www.google.com/search?q=keyword&gl=us</td>", mail);
             Assert.False(File.Exists(clsAppConfig.ErrorXMLLog));
         }
 
