@@ -47,15 +47,16 @@ namespace BradaNex
 			NewWidth=(int)(objimage.Width*Ratio);
 			NewHeigth=(int)(objimage.Height*Ratio);
 
-			// Creating a Bitmap with an indexed pixel format makes Graphics.FromImage throw, so
-			// some GIF sources can fail here.
-			Image objNewImage=new Bitmap(NewWidth,NewHeigth,objimage.PixelFormat);
+			// Graphics.FromImage throws for an indexed pixel format, so a GIF or palette PNG source
+			// is drawn onto a 32-bit bitmap instead.
+			Image objNewImage=new Bitmap(NewWidth,NewHeigth,(objimage.PixelFormat&PixelFormat.Indexed)!=0?PixelFormat.Format32bppArgb:objimage.PixelFormat);
 			Graphics objgraphics=Graphics.FromImage(objNewImage);
 			objgraphics.CompositingQuality=System.Drawing.Drawing2D.CompositingQuality.HighQuality;
 			objgraphics.SmoothingMode=System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 			objgraphics.InterpolationMode=System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 			System.Drawing.Rectangle destRect=new System.Drawing.Rectangle(0,0,NewWidth,NewHeigth);
 			objgraphics.DrawImage(objimage,destRect);
+			objgraphics.Dispose();
 
 			String ext=Path.GetExtension(ImagePath).ToLower();
 			ImageFormat format;
@@ -75,8 +76,9 @@ namespace BradaNex
 					format=ImageFormat.Png;
 					break;
 				default :
-					// This throws after the image was loaded, so the source file stays open and
-					// locked.
+					// Both images are released first, so the source file is not left locked.
+					objimage.Dispose();
+					objNewImage.Dispose();
 					throw new System.Exception("File Format "+ext+" Not Supported.");
 			}
 			String path=Path.GetDirectoryName(ImagePath)+Path.DirectorySeparatorChar;

@@ -99,13 +99,14 @@ namespace BradaNex
         public int KeywordAddEdit()
         {
             // A missing value becomes the SQL literal NULL rather than a quoted string, so these
-            // columns receive database NULL.
+            // columns receive database NULL. A value is written with a point as SQL needs it,
+            // whatever the culture.
             string locSearchVol = "NULL";
             string comp = "NULL";
             if (LocationSearchVolume.HasValue)
-                locSearchVol = LocationSearchVolume.Value.ToString();
+                locSearchVol = LocationSearchVolume.Value.ToString(CultureInfo.InvariantCulture);
             if (Competition.HasValue)
-                comp = Competition.Value.ToString();
+                comp = Competition.Value.ToString(CultureInfo.InvariantCulture);
             Database objDB = DatabaseFactory.CreateDatabase();
             DbCommand objCmd;
             // CheckKeywordExists returns true when the keyword is not already used elsewhere in
@@ -140,9 +141,9 @@ namespace BradaNex
             string locSearchVol = "NULL";
             string comp = "NULL";
             if (LocationSearchVolume.HasValue)
-                locSearchVol = LocationSearchVolume.Value.ToString();
+                locSearchVol = LocationSearchVolume.Value.ToString(CultureInfo.InvariantCulture);
             if (Competition.HasValue)
-                comp = Competition.Value.ToString();
+                comp = Competition.Value.ToString(CultureInfo.InvariantCulture);
             Database objDB = DatabaseFactory.CreateDatabase();
             DbCommand objCmd;
             // CheckKeywordExistsExport always returns true, so the insert-or-update choice rests

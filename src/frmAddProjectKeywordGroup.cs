@@ -60,7 +60,7 @@ namespace BradaNex
                 // This overwrites the shared project ID with the group's own project, so saving an
                 // edit keeps the group in that project.
                 txtGroupName.Text = Convert.ToString(dtbl.Rows[0]["groupName"]);
-                if (dtbl.Rows[0]["intProjectID"] != null)
+                if (dtbl.Rows[0]["intProjectID"] != DBNull.Value)
                     clsGeneral.GenProjectID = Convert.ToInt32(dtbl.Rows[0]["intProjectID"]);
 
                 txtGroupName.Focus();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -82,6 +83,21 @@ namespace BradaNex
                 }
                 blnRet = false;
             }
+            // The key filters still let through text such as "-" or "." alone, which is no number.
+            errorProjectKeywords.SetError(txtLocalSearch, string.Empty);
+            if (!IsNumberOrEmpty(txtLocalSearch.Text))
+            {
+                errorProjectKeywords.SetError(txtLocalSearch, "Please enter a number for Local Search Volume.");
+                reqFields = (reqFields + " Please enter a number for Local Search Volume.").Trim();
+                blnRet = false;
+            }
+            errorProjectKeywords.SetError(txtCompetition, string.Empty);
+            if (!IsNumberOrEmpty(txtCompetition.Text))
+            {
+                errorProjectKeywords.SetError(txtCompetition, "Please enter a number for Competition.");
+                reqFields = (reqFields + " Please enter a number for Competition.").Trim();
+                blnRet = false;
+            }
             //For the required fields show error msg
             if (!blnRet)
             {
@@ -90,6 +106,14 @@ namespace BradaNex
                 MessageBox.Show(reqFields, "Required", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             return blnRet;
+        }
+        /// <summary>
+        /// True when the text is empty or a number with a point, as the key filters let it be typed.
+        /// </summary>
+        private static bool IsNumberOrEmpty(string strNumber)
+        {
+            decimal decNumber;
+            return strNumber.Trim().Length == 0 || decimal.TryParse(strNumber, NumberStyles.Number, CultureInfo.InvariantCulture, out decNumber);
         }
         /// <summary>
         ///This method resets all the imput fields to default empty value.
@@ -117,8 +141,9 @@ namespace BradaNex
             {
                 txtKeyword.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strKeyword"]);
                 strKeywordComapare = Convert.ToString(dtblKeywordInitial.Rows[0]["strKeyword"]);
-                txtCompetition.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strCompetition"]);
-                txtLocalSearch.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strLocalSearchVolume"]);
+                // The numbers are shown with a point, the only separator the key filters let through.
+                txtCompetition.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strCompetition"], CultureInfo.InvariantCulture);
+                txtLocalSearch.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strLocalSearchVolume"], CultureInfo.InvariantCulture);
                 // The keyword's own project is written into the shared GenProjectID, replacing
                 // whatever project was selected before.
                 clsGeneral.GenProjectID = Convert.ToInt32(dtblKeywordInitial.Rows[0]["intProjectID"]);
@@ -196,11 +221,11 @@ namespace BradaNex
             if (txtCompetition.Text.Trim() == string.Empty)
                 objProjectKeyword.Competition = null;
             else
-                objProjectKeyword.Competition = Convert.ToDecimal(txtCompetition.Text);
+                objProjectKeyword.Competition = Convert.ToDecimal(txtCompetition.Text, CultureInfo.InvariantCulture);
             if (txtLocalSearch.Text.Trim() == string.Empty)
                 objProjectKeyword.LocationSearchVolume = null;
             else
-                objProjectKeyword.LocationSearchVolume = Convert.ToDecimal(txtLocalSearch.Text);
+                objProjectKeyword.LocationSearchVolume = Convert.ToDecimal(txtLocalSearch.Text, CultureInfo.InvariantCulture);
             // A null KeywordID asks KeywordAddEdit to add a new keyword; a value asks it to edit
             // that keyword.
             if (clsProjectKeywords.KID != null)

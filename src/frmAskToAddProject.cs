@@ -90,8 +90,6 @@ namespace BradaNex
 
             if (cboProject.SelectedIndex > 0)
             {
-                // Set before any close so FormClosed does not call Application.Exit.
-                isFormClosedByCode=true;
                 clsProject objclsProject = new clsProject();
                 objclsProject.ProjectID = Convert.ToInt32(cboProject.SelectedValue);
                 // Inactive projects need confirmation and are made active before they can be used.
@@ -113,6 +111,9 @@ namespace BradaNex
                             objclsProject.ProjectUpdateStatusToActive();
                             clsGeneral.isCameFromAskToAddProject = true;
                             clsGeneral.GenProjectID = Convert.ToInt32(cboProject.SelectedValue);                            
+                            // Set before the close so FormClosed does not call Application.Exit;
+                            // after No, closing the window still ends the program.
+                            isFormClosedByCode=true;
                             CloseThisForm();
                             break;
                         case DialogResult.No:

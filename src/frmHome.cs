@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
@@ -202,32 +203,34 @@ namespace BradaNex
             while (true)
             {
                 bool isNextIndex = false;
-                foreach (DataGridViewRow row in dgvSearchResult.Rows)
+                // The rows and their cells are read and written on the UI thread through AccessGrid,
+                // so a sort or repaint never meets this thread inside the grid.
+                foreach (DataGridViewRow row in (DataGridViewRow[])AccessGrid(() => dgvSearchResult.Rows.Cast<DataGridViewRow>().ToArray()))
                 {
                     // Each pass through the while loop handles the single row whose "index" cell
                     // equals CurrentIndex, found by scanning, so the order follows the numbers
                     // given when the rows were built and not where a row sits after the user sorts
                     // the grid.
-                    if (CurrentIndex == Convert.ToInt32(row.Cells["index"].Value))
+                    if (CurrentIndex == Convert.ToInt32(AccessGrid(() => row.Cells["index"].Value)))
                     {
                         // The request URL is the engine's base URL followed directly by its query
                         // string. Any separator must already be part of one of the two stored
                         // values. PageSize, DelayBetweenRequests and MaxPagesToParse must all have
                         // values here, which means FetchPreferences has to have found a preference
                         // row.
-                        parser = new Parser<GoogleParser>(Convert.ToString(row.Cells["SearchEngineUrl"].Value) + Convert.ToString(row.Cells["Querystring"].Value), PageSize.Value, DelayBetweenRequests.Value, MaxPagesToParse.Value);
+                        parser = new Parser<GoogleParser>(Convert.ToString(AccessGrid(() => row.Cells["SearchEngineUrl"].Value)) + Convert.ToString(AccessGrid(() => row.Cells["Querystring"].Value)), PageSize.Value, DelayBetweenRequests.Value, MaxPagesToParse.Value);
                         try
                         {
                             // The rank comes back as text and is stored in the cell that way. It
                             // replaces the "Waiting..." placeholder, and the next line reads it
                             // back with Convert.ToInt32 for saving. strProjectUrl and
                             // intUniqueRank are ref values that GetRank fills for this row.
-                            row.Cells["Rank"].Value = parser.GetRank(strDomainName, Convert.ToString(row.Cells["Keyword"].Value), ref strProjectUrl, ref intUniqueRank).ToString();
+                            string strRank = parser.GetRank(strDomainName, Convert.ToString(AccessGrid(() => row.Cells["Keyword"].Value)), ref strProjectUrl, ref intUniqueRank).ToString();
+                            AccessGrid(() => row.Cells["Rank"].Value = strRank);
 
-                            // ShowProgress is raised without a null check, unlike ShowStatus. A
-                            // subscriber has to be attached before a scan starts.
-                            this.ShowProgress(dgvSearchResult.Rows.Count);
-                            InsertProjectSearchResult(Convert.ToInt32(row.Cells["KeywordID"].Value), Convert.ToInt32(row.Cells["SearchEngineID"].Value), Convert.ToInt32(row.Cells["Rank"].Value), strProjectUrl, intUniqueRank, row.Cells["Keyword"].Value.ToString());
+                            if (this.ShowProgress != null)
+                                this.ShowProgress(dgvSearchResult.Rows.Count);
+                            InsertProjectSearchResult(Convert.ToInt32(AccessGrid(() => row.Cells["KeywordID"].Value)), Convert.ToInt32(AccessGrid(() => row.Cells["SearchEngineID"].Value)), Convert.ToInt32(AccessGrid(() => row.Cells["Rank"].Value)), strProjectUrl, intUniqueRank, AccessGrid(() => row.Cells["Keyword"].Value).ToString());
                             // The delay is skipped after the last row, so the final result is
                             // reported without an extra wait. The preference is in seconds, so a
                             // value of 3 sleeps 3000 ms.
@@ -235,9 +238,17 @@ namespace BradaNex
                                 Thread.Sleep(DelayBetweenRequests.Value * 1000);
 
                         }
-                        catch
+                        catch (ThreadAbortException)
                         {
-
+                            // Stop's abort ends the thread.
+                            throw;
+                        }
+                        catch (Exception ex)
+                        {
+                            // A rank that could not be fetched shows "-" and the error goes to the
+                            // XML error log.
+                            clsErrorXMLLog.WriteErrorInXMLFile(DateTime.Now.ToString(), this.Name, ex.Message, ex.StackTrace, ex.InnerException != null ? ex.InnerException.ToString() : string.Empty);
+                            AccessGrid(() => row.Cells["Rank"].Value = "-");
                         }
                         // CurrentIndex only advances while it is below the row count. When the
                         // last row is done, isNextIndex stays false and the outer loop ends. With
@@ -302,6 +313,17 @@ namespace BradaNex
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs a read or write of the result grid on the UI thread and returns its value, since
+        /// the rank scan runs on a thread of its own.
+        /// </summary>
+        private object AccessGrid(Func<object> gridAccess)
+        {
+            if (dgvSearchResult.InvokeRequired)
+                return dgvSearchResult.Invoke(gridAccess);
+            return gridAccess();
         }
 
         /// <summary>

@@ -29,12 +29,18 @@ namespace BradaNex
             }
         }
         /// <summary>
-        /// Both fields are checked so every error shows at once, and each error is cleared first so
+        /// Every field is checked so every error shows at once, and each error is cleared first so
         /// a corrected field loses its icon.
         /// </summary>
         private bool CheckValidation()
         {
             bool isSuccess = true;
+            errorPreference.SetError(cboPageSize, string.Empty);
+            if (cboPageSize.SelectedItem == null)
+            {
+                errorPreference.SetError(cboPageSize, "Please select Page Size.");
+                isSuccess = false;
+            }
             errorPreference.SetError(txtDelay, string.Empty);
             if (txtDelay.Text.Trim().Length == 0)
             {
@@ -56,8 +62,6 @@ namespace BradaNex
             if (CheckValidation())
             {
                 clsPreference objclsPreference = new clsPreference();
-                // Convert.ToInt32 of a null SelectedItem gives 0, so page size 0 is saved when
-                // nothing is selected.
                 objclsPreference.PageSize = Convert.ToInt32(cboPageSize.SelectedItem);
                 // The digits-only key filter and MaxLength 4 keep typed values at or below 9999,
                 // within int range.

@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using BradaNex;
 using Xunit;
@@ -37,8 +39,10 @@ namespace SearchRank.Tests
                 Assert.Equal("5", Control<TextBox>(preferences, "txtMaxPages").Text);
                 Assert.Equal("1", Control<TextBox>(preferences, "txtDelay").Text);
                 Control<TextBox>(preferences, "txtDelay").Text = "";
+                preferences.cboPageSize.SelectedIndex = -1;
                 TestDatabase.Call(preferences, "btnSave_Click", this, EventArgs.Empty);
                 Assert.Equal("Please enter Delay between Request.", Control<ErrorProvider>(preferences, "errorPreference").GetError(Control<TextBox>(preferences, "txtDelay")));
+                Assert.Equal("Please select Page Size.", Control<ErrorProvider>(preferences, "errorPreference").GetError(preferences.cboPageSize));
             }
             Assert.Equal(1, new clsPreference { PageSize = 20, MaxPagestoSearch = 3, DelaybetweenRequest = 2 }.PreferenceAddEdit());
             Assert.Equal(1L, TestDatabase.Scalar("SELECT COUNT(*) FROM tblPreference WHERE intPageSize=20 AND intMaxPagesToSearch=3"));
@@ -71,6 +75,21 @@ namespace SearchRank.Tests
             int other = TestDatabase.AddGroup(project, "Other");
             int keyword = TestDatabase.AddKeyword(project, other, "garden tools");
             clsProjectKeywords.KID = keyword;
+            // Under a culture with a decimal comma the boxes still take and show a point.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                EditKeyword(keyword);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        private void EditKeyword(int keyword)
+        {
             using (frmAddProjectKeywords dialog = new frmAddProjectKeywords())
             {
                 TestDatabase.Call(dialog, "frmAddProjectKeywords_Load", this, EventArgs.Empty);
@@ -87,6 +106,22 @@ namespace SearchRank.Tests
             Assert.Equal("1200", Convert.ToString(saved.Rows[0]["strLocalSearchVolume"]));
             Assert.Equal("0.5", Convert.ToString(saved.Rows[0]["strCompetition"], System.Globalization.CultureInfo.InvariantCulture));
             Assert.Equal(-1, new clsProjectKeywords { ProjectID = project, intProjectKeywordGroupID = group, Keyword = "Garden Tools" }.KeywordAddEdit());
+
+            // A sign or a point alone is flagged, not saved.
+            clsProjectKeywords.KID = keyword;
+            using (frmAddProjectKeywords dialog = new frmAddProjectKeywords())
+            {
+                TestDatabase.Call(dialog, "frmAddProjectKeywords_Load", this, EventArgs.Empty);
+                Assert.Equal("0.5", Control<TextBox>(dialog, "txtCompetition").Text);
+                Control<TextBox>(dialog, "txtLocalSearch").Text = ".";
+                Control<TextBox>(dialog, "txtCompetition").Text = "-";
+                using (TestDatabase.Answer("OK"))
+                    TestDatabase.Call(dialog, "btnSave_Click", this, EventArgs.Empty);
+                ErrorProvider errors = Control<ErrorProvider>(dialog, "errorProjectKeywords");
+                Assert.Equal("Please enter a number for Local Search Volume.", errors.GetError(Control<TextBox>(dialog, "txtLocalSearch")));
+                Assert.Equal("Please enter a number for Competition.", errors.GetError(Control<TextBox>(dialog, "txtCompetition")));
+            }
+            Assert.Equal(keyword, clsProjectKeywords.KID);
         }
 
         [Fact]

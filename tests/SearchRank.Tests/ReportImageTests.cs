@@ -72,6 +72,14 @@ namespace SearchRank.Tests
             File.Copy(jpeg, Path.Combine(folder, "photo.tif"));
             Exception unsupported = Assert.Throws<Exception>(() => clsImageResize.ResizeImage(Path.Combine(folder, "photo.tif"), 100, 100));
             Assert.Equal("File Format .tif Not Supported.", unsupported.Message);
+
+            // A GIF has indexed pixels, which cannot be drawn on, and is resized all the same.
+            string gif = Path.Combine(folder, "logo.gif");
+            using (Bitmap logo = new Bitmap(40, 20, PixelFormat.Format32bppArgb))
+                logo.Save(gif, ImageFormat.Gif);
+            clsImageResize.ResizeImage(gif, 20, 20);
+            using (Image resized = Image.FromFile(gif))
+                Assert.Equal(new Size(20, 10), resized.Size);
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using BradaNex;
 using SearchEngineStandIn;
 using SEParser;
@@ -74,14 +75,31 @@ namespace SearchRank.Tests
             TestDatabase.Call(home, "btnFetchResult_Click", this, EventArgs.Empty);
         }
 
+        private string[] Ranks(Func<DataGridViewRow, bool> which)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Where(which).Select(r => r.Cells["Rank"].Value.ToString()).ToArray();
+        }
+
         [Fact]
         public void ScanRanksEachActiveKeywordOnEachTickedEngineAndSavesTheDay()
         {
             PrepareScan(0);
-            Start();
-            Assert.True(RankThread.Join(20000));
+            // The grid has its window, so a touch from the rank thread would throw; this thread
+            // handles the calls that the rank thread hands it.
+            Assert.NotEqual(IntPtr.Zero, Grid.Handle);
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Start();
+                for (DateTime until = DateTime.Now.AddSeconds(20); RankThread.IsAlive && DateTime.Now < until; )
+                    Application.DoEvents();
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
 
-            Assert.Equal(new[] { "13", "13", "0", "0" }, Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Rank"].Value.ToString()).ToArray());
+            Assert.Equal(new[] { "13", "13", "0", "0" }, Ranks(r => true));
             Assert.Equal("Complete", Status);
             ToolStripProgressBar progress = (ToolStripProgressBar)((StatusStrip)main.Controls.Find("stsMain", true)[0]).Items["pbProgress"];
             Assert.Equal(4, progress.Value);
@@ -95,6 +113,25 @@ namespace SearchRank.Tests
             Assert.Equal(0L, saved.Rows[3]["intRank"]);
             Assert.Equal(2L, TestDatabase.Scalar("SELECT COUNT(*) FROM tblBestRank WHERE intProjectKeywordID=" + gardenTools));
             Assert.Equal(0L, TestDatabase.Scalar("SELECT COUNT(*) FROM tblBestRank WHERE intProjectKeywordID=" + quantumPhysics));
+        }
+
+        [Fact]
+        public void RankThatCannotBeFetchedShowsADashAndGoesToTheErrorLogWithNoProgressSubscriber()
+        {
+            PrepareScan(0);
+            TestDatabase.Scalar("UPDATE tblSearchEngine SET strURL='www.google.co.uk/webhp?q=keyword' WHERE strName='Google UK'");
+            home.ShowProgress -= (frmHome.Progress)Delegate.CreateDelegate(typeof(frmHome.Progress), main, "frmHome_ShowProgress");
+            File.Delete(clsAppConfig.ErrorXMLLog);
+            Start();
+            Assert.True(RankThread.Join(20000));
+
+            Assert.Equal(new[] { "13", "0" }, Ranks(r => r.Cells["SearchEngine"].Value.Equals("Google US")));
+            Assert.Equal(new[] { "-", "-" }, Ranks(r => r.Cells["SearchEngine"].Value.Equals("Google UK")));
+            Assert.Equal(2L, TestDatabase.Scalar("SELECT COUNT(*) FROM tblProjectResult"));
+            XmlDocument log = new XmlDocument();
+            log.Load(clsAppConfig.ErrorXMLLog);
+            File.Delete(clsAppConfig.ErrorXMLLog);
+            Assert.Equal(2, log.SelectNodes("/Errors/Error").Count);
         }
 
         [Fact]

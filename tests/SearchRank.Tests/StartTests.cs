@@ -77,6 +77,16 @@ namespace SearchRank.Tests
             clsProject project = new clsProject { ProjectID = id };
             Assert.False(project.IsProjectActive());
             Assert.Equal(0, project.FetchProjectList().Rows.Count);
+            // No at the prompt keeps the project inactive, and closing the prompt then still ends
+            // the program.
+            using (frmAskToAddProject prompt = new frmAskToAddProject())
+            {
+                prompt.cboProject.SelectedIndex = 1;
+                using (TestDatabase.Answer("No"))
+                    TestDatabase.Call(prompt, "btnGo_Click", this, EventArgs.Empty);
+                Assert.Null(TestDatabase.Field<bool?>(prompt, "isFormClosedByCode"));
+                Assert.False(project.IsProjectActive());
+            }
             project.ProjectUpdateStatusToActive();
             Assert.True(project.IsProjectActive());
             Assert.Equal(1, project.FetchProjectList().Rows.Count);

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BradaNex;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Xunit;
@@ -71,6 +73,21 @@ namespace SearchRank.Tests
         public static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Presses the named button of each message box that the program shows until disposed.
+        /// </summary>
+        public static IDisposable Answer(string button)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                    box.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Field<T>(object target, string name)
