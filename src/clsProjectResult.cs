@@ -34,148 +34,56 @@ namespace BradaNex
         /// </summary>
         public int AddProjectResult()
         {
-            int num;
+            int rowsAffected;
             Database database = DatabaseFactory.CreateDatabase();
             // The row lookup depends only on today's date. A second run on the same day therefore
             // overwrites that day's row instead of adding another.
             this.ProjectResultID = this.CheckIfRecordExist();
-            int? projectResultID = this.ProjectResultID;
             // Any id that is zero or negative counts as "no row found". This sends execution to
             // the insert branch.
-            if (projectResultID.GetValueOrDefault() <= 0 || !projectResultID.HasValue)
+            if (this.ProjectResultID.GetValueOrDefault() <= 0 || !this.ProjectResultID.HasValue)
             {
                 this.ProjectResultID = null;
             }
-            projectResultID = this.ProjectResultID;
-            // The flag ends up true if any required value is missing, and that includes a missing
+            // valueMissing is true if any required value is missing, and that includes a missing
             // ProjectResultID. The insert branch then checks the same values again without the id.
             // So when any required value is null, neither branch builds a command and the method
             // returns 0.
-            bool flag = !projectResultID.HasValue;
-            if (!flag)
-            {
-                int? projectID = this.ProjectID;
-                flag = !projectID.HasValue;
-            }
-            if (!flag)
-            {
-                int? projectKeywordID = this.ProjectKeywordID;
-                flag = !projectKeywordID.HasValue;
-            }
-            if (!flag)
-            {
-                int? searchEngineID = this.SearchEngineID;
-                flag = !searchEngineID.HasValue;
-            }
-            if (!flag)
-            {
-                int? rank = this.Rank;
-                flag = !rank.HasValue;
-            }
-            if (!flag)
-            {
-                int? uniqueRank = this.UniqueRank;
-                flag = !uniqueRank.HasValue;
-            }
+            bool valueMissing = !this.ProjectResultID.HasValue || !this.ProjectID.HasValue || !this.ProjectKeywordID.HasValue
+                || !this.SearchEngineID.HasValue || !this.Rank.HasValue || !this.UniqueRank.HasValue;
             DbCommand sqlStringCommand = null;
-            if (flag)
+            if (valueMissing)
             {
-                projectResultID = this.ProjectID;
-                flag = !projectResultID.HasValue;
-                if (!flag)
+                valueMissing = !this.ProjectID.HasValue || !this.ProjectKeywordID.HasValue || !this.SearchEngineID.HasValue
+                    || !this.Rank.HasValue || !this.UniqueRank.HasValue;
+                if (!valueMissing)
                 {
-                    projectResultID = this.ProjectKeywordID;
-                    flag = !projectResultID.HasValue;
-                }
-                if (!flag)
-                {
-                    projectResultID = this.SearchEngineID;
-                    flag = !projectResultID.HasValue;
-                }
-                if (!flag)
-                {
-                    projectResultID = this.Rank;
-                    flag = !projectResultID.HasValue;
-                }
-                if (!flag)
-                {
-                    projectResultID = this.UniqueRank;
-                    flag = !projectResultID.HasValue;
-                }
-                if (!flag)
-                {
-                    Database database2 = database;
-                    object[] objArray1 = new object[11];
                     // dtDateParsed is not in the column list. The insert relies on the table's
                     // default to stamp the date, which CheckIfRecordExist later matches against
                     // today.
-                    objArray1[0] = "INSERT INTO tblProjectResult(intProjectID,intProjectKeywordID,intSearchEngineID,intRank,strProjectUrl,intUniqueRank)  VALUES (";
-                    int index = 1;
-                    projectResultID = this.ProjectID;
-                    objArray1[index] = projectResultID.Value;
-                    objArray1[2] = ",";
-                    int num3 = 3;
-                    projectResultID = this.ProjectKeywordID;
-                    objArray1[num3] = projectResultID.Value;
-                    objArray1[4] = ",";
-                    int num4 = 5;
-                    projectResultID = this.SearchEngineID;
-                    objArray1[num4] = projectResultID.Value;
-                    objArray1[6] = ",";
-                    int num5 = 7;
-                    projectResultID = this.Rank;
-                    objArray1[num5] = projectResultID.Value;
-                    objArray1[8] = ",@ProjectUrl,";
-                    int num6 = 9;
-                    projectResultID = this.UniqueRank;
-                    objArray1[num6] = projectResultID.Value;
-                    objArray1[10] = ")";
-                    sqlStringCommand = database2.GetSqlStringCommand(string.Concat(objArray1));
+                    sqlStringCommand = database.GetSqlStringCommand("INSERT INTO tblProjectResult(intProjectID,intProjectKeywordID,intSearchEngineID,intRank,strProjectUrl,intUniqueRank)  VALUES ("
+                        + this.ProjectID.Value + "," + this.ProjectKeywordID.Value + "," + this.SearchEngineID.Value + "," + this.Rank.Value + ",@ProjectUrl," + this.UniqueRank.Value + ")");
                     // Only the URL goes in as a parameter. A null URL is stored as an empty
                     // string. The numeric values are written straight into the SQL text.
-                    database2.AddInParameter(sqlStringCommand, "@ProjectUrl", DbType.String, this.ProjectUrl ?? string.Empty);
+                    database.AddInParameter(sqlStringCommand, "@ProjectUrl", DbType.String, this.ProjectUrl ?? string.Empty);
                 }
             }
             else
             {
-                Database database3 = database;
-                object[] objArray2 = new object[12];
-                objArray2[0] = "UPDATE tblProjectResult SET intProjectID=";
-                int num7 = 1;
-                projectResultID = this.ProjectID;
-                objArray2[num7] = projectResultID.Value;
-                objArray2[2] = ",intProjectKeywordID=";
-                int num8 = 3;
-                projectResultID = this.ProjectKeywordID;
-                objArray2[num8] = projectResultID.Value;
-                objArray2[4] = ",intSearchEngineID=";
-                int num9 = 5;
-                projectResultID = this.SearchEngineID;
-                objArray2[num9] = projectResultID.Value;
-                objArray2[6] = ",intRank=";
-                int num10 = 7;
-                projectResultID = this.Rank;
-                objArray2[num10] = projectResultID.Value;
-                objArray2[8] = ",strProjectUrl=@ProjectUrl,intUniqueRank=";
-                int num11 = 9;
-                projectResultID = this.UniqueRank;
-                objArray2[num11] = projectResultID.Value;
-                objArray2[10] = " WHERE intProjectResultID=";
-                int num12 = 11;
-                projectResultID = this.ProjectResultID;
-                objArray2[num12] = projectResultID.Value;
-                sqlStringCommand = database3.GetSqlStringCommand(string.Concat(objArray2));
-                database3.AddInParameter(sqlStringCommand, "@ProjectUrl", DbType.String, this.ProjectUrl ?? string.Empty);
+                sqlStringCommand = database.GetSqlStringCommand("UPDATE tblProjectResult SET intProjectID=" + this.ProjectID.Value + ",intProjectKeywordID=" + this.ProjectKeywordID.Value
+                    + ",intSearchEngineID=" + this.SearchEngineID.Value + ",intRank=" + this.Rank.Value + ",strProjectUrl=@ProjectUrl,intUniqueRank=" + this.UniqueRank.Value
+                    + " WHERE intProjectResultID=" + this.ProjectResultID.Value);
+                database.AddInParameter(sqlStringCommand, "@ProjectUrl", DbType.String, this.ProjectUrl ?? string.Empty);
             }
             if (sqlStringCommand == null)
             {
-                num = 0;
+                rowsAffected = 0;
             }
             else
             {
-                num = database.ExecuteNonQuery(sqlStringCommand);
+                rowsAffected = database.ExecuteNonQuery(sqlStringCommand);
             }
-            return num;
+            return rowsAffected;
         }
 
         /// <summary>
@@ -185,37 +93,23 @@ namespace BradaNex
         /// </summary>
         public int CheckIfRecordExist()
         {
-            int num;
-            bool flag = !(this.ProjectID.HasValue && this.ProjectKeywordID.HasValue);
-            if (!flag)
-            {
-                int? searchEngineID = this.SearchEngineID;
-                flag = !searchEngineID.HasValue;
-            }
-            if (!flag)
+            int projectResultID;
+            bool valueMissing = !this.ProjectID.HasValue || !this.ProjectKeywordID.HasValue || !this.SearchEngineID.HasValue;
+            if (!valueMissing)
             {
                 Database database = DatabaseFactory.CreateDatabase();
-                Database database2 = database;
-                object[] objArray1 = new object[9];
-                objArray1[0] = "SELECT intProjectResultID FROM tblProjectResult WHERE intProjectID=";
-                objArray1[1] = this.ProjectID.Value;
-                objArray1[2] = " AND intProjectKeywordID=";
-                objArray1[3] = this.ProjectKeywordID.Value;
-                objArray1[4] = " AND intSearchEngineID=";
-                objArray1[5] = this.SearchEngineID.Value;
-                objArray1[6] = " AND dtDateParsed ='";
                 // The date uses the local clock in yyyy-MM-dd form, so it must match the format
                 // dtDateParsed is stored in.
-                objArray1[7] = DateTime.Now.ToString("yyyy-MM-dd");
-                objArray1[8] = "'";
-                DbCommand sqlStringCommand = database2.GetSqlStringCommand(string.Concat(objArray1));
-                num = Convert.ToInt32(database.ExecuteScalar(sqlStringCommand));
+                DbCommand sqlStringCommand = database.GetSqlStringCommand("SELECT intProjectResultID FROM tblProjectResult WHERE intProjectID=" + this.ProjectID.Value
+                    + " AND intProjectKeywordID=" + this.ProjectKeywordID.Value + " AND intSearchEngineID=" + this.SearchEngineID.Value
+                    + " AND dtDateParsed ='" + DateTime.Now.ToString("yyyy-MM-dd") + "'");
+                projectResultID = Convert.ToInt32(database.ExecuteScalar(sqlStringCommand));
             }
             else
             {
-                num = 0;
+                projectResultID = 0;
             }
-            return num;
+            return projectResultID;
         }
 
         /// <summary>
@@ -368,16 +262,14 @@ namespace BradaNex
         /// </summary>
         public DataTable ProjectSearchResultList()
         {
-            DateTime time = Convert.ToDateTime(this.Date2);
-            string str = time.ToString("yyyy-MM-dd");
+            string laterDate = Convert.ToDateTime(this.Date2).ToString("yyyy-MM-dd");
             if (Convert.ToDateTime(this.Date1) > Convert.ToDateTime(this.Date2))
             {
-                time = Convert.ToDateTime(this.Date1);
-                str = time.ToString("yyyy-MM-dd");
+                laterDate = Convert.ToDateTime(this.Date1).ToString("yyyy-MM-dd");
             }
             Database database = DatabaseFactory.CreateDatabase();
             this.sbQuery = new StringBuilder();
-            this.sbQuery.Append("SELECT tblProjectResult.intProjectKeywordID as ProjectKeywordID,strProjectUrl FROM tblProjectResult LEFT JOIN tblProjectKeywords ON tblProjectResult.intProjectKeywordId = tblProjectKeywords.intProjectKeywordID WHERE tblProjectResult.intProjectID=" + this.ProjectID.Value + " AND tblProjectResult.intSearchEngineID=" + this.SearchEngineID.Value + " AND tblProjectResult.dtDateParsed ='" + str + "'");
+            this.sbQuery.Append("SELECT tblProjectResult.intProjectKeywordID as ProjectKeywordID,strProjectUrl FROM tblProjectResult LEFT JOIN tblProjectKeywords ON tblProjectResult.intProjectKeywordId = tblProjectKeywords.intProjectKeywordID WHERE tblProjectResult.intProjectID=" + this.ProjectID.Value + " AND tblProjectResult.intSearchEngineID=" + this.SearchEngineID.Value + " AND tblProjectResult.dtDateParsed ='" + laterDate + "'");
             if (this.ProjectKeywordGroupID.HasValue)
             {
                 this.sbQuery.Append(" AND tblProjectKeywords.intProjectKeywordGroupID=" + this.ProjectKeywordGroupID.Value);
@@ -402,10 +294,9 @@ namespace BradaNex
         {
             Database database = DatabaseFactory.CreateDatabase();
             this.sbQuery = new StringBuilder();
-            StringBuilder builder = this.sbQuery;
-            DateTime time = Convert.ToDateTime(this.Date1);
-            DateTime time2 = Convert.ToDateTime(this.Date2);
-            builder.Append("SELECT R.intProjectKeywordID as ProjectKeywordID,R.intRank,R.intUniqueRank,date(R.dtDateParsed) as strDateParsed FROM tblProjectResult R  LEFT JOIN tblProjectKeywords K ON R.intProjectKeywordID = K.intProjectKeywordID  WHERE K.strKeyword<>'' AND (R.dtDateParsed = '" + time.ToString("yyyy-MM-dd") + "' OR  R.dtDateParsed = '" + time2.ToString("yyyy-MM-dd") + "') ");
+            DateTime date1 = Convert.ToDateTime(this.Date1);
+            DateTime date2 = Convert.ToDateTime(this.Date2);
+            this.sbQuery.Append("SELECT R.intProjectKeywordID as ProjectKeywordID,R.intRank,R.intUniqueRank,date(R.dtDateParsed) as strDateParsed FROM tblProjectResult R  LEFT JOIN tblProjectKeywords K ON R.intProjectKeywordID = K.intProjectKeywordID  WHERE K.strKeyword<>'' AND (R.dtDateParsed = '" + date1.ToString("yyyy-MM-dd") + "' OR  R.dtDateParsed = '" + date2.ToString("yyyy-MM-dd") + "') ");
             if (this.ProjectID.HasValue)
             {
                 this.sbQuery.Append(" AND R.intProjectID = " + this.ProjectID.Value);
@@ -430,8 +321,7 @@ namespace BradaNex
         {
             Database database = DatabaseFactory.CreateDatabase();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builder2 = builder;
-            builder2.Append("SELECT DISTINCT date(tblProjectResult.dtDateParsed) as strDate FROM tblProjectResult LEFT JOIN tblProjectKeywords ON tblProjectResult.intProjectKeywordID = tblProjectKeywords.intProjectKeywordID WHERE tblProjectResult.intProjectID =" + this.ProjectID.Value + " AND tblProjectResult.intSearchEngineID in ( " + SanitizeIdList(searchEngineIds) + ")");
+            builder.Append("SELECT DISTINCT date(tblProjectResult.dtDateParsed) as strDate FROM tblProjectResult LEFT JOIN tblProjectKeywords ON tblProjectResult.intProjectKeywordID = tblProjectKeywords.intProjectKeywordID WHERE tblProjectResult.intProjectID =" + this.ProjectID.Value + " AND tblProjectResult.intSearchEngineID in ( " + SanitizeIdList(searchEngineIds) + ")");
             if (this.ProjectKeywordID.HasValue)
             {
                 builder.Append(" AND tblProjectResult.intProjectKeywordID =" + this.ProjectKeywordID.Value);
@@ -447,21 +337,17 @@ namespace BradaNex
         /// </summary>
         public DataSet AdvnSearchResult(string searchEngineIDs)
         {
-            int num = Convert.ToDateTime(this.Date1).CompareTo(Convert.ToDateTime(this.Date2));
-            string str = string.Empty;
-            if (num > 0)
+            if (Convert.ToDateTime(this.Date1).CompareTo(Convert.ToDateTime(this.Date2)) > 0)
             {
-                str = this.Date1;
+                string laterDate = this.Date1;
                 this.Date1 = this.Date2;
-                this.Date2 = str;
+                this.Date2 = laterDate;
             }
-            DataSet set = new DataSet();
             Database database = DatabaseFactory.CreateDatabase();
             StringBuilder builder = new StringBuilder();
-            StringBuilder builder2 = builder;
-            DateTime time = Convert.ToDateTime(this.Date1);
-            DateTime time2 = Convert.ToDateTime(this.Date2);
-            builder2.Append("SELECT intRank,date(dtDateParsed) as strDateParsed,tblProjectResult.intSearchEngineID,tblSearchEngine.strName FROM tblProjectResult LEFT JOIN tblSearchEngine ON tblSearchEngine.intSearchEngineID = tblProjectResult.intSearchEngineID WHERE intProjectID = " + this.ProjectID.Value + " AND (dtDateParsed >= '" + time.ToString("yyyy-MM-dd") + "' AND  dtDateParsed <= '" + time2.ToString("yyyy-MM-dd") + "')");
+            DateTime date1 = Convert.ToDateTime(this.Date1);
+            DateTime date2 = Convert.ToDateTime(this.Date2);
+            builder.Append("SELECT intRank,date(dtDateParsed) as strDateParsed,tblProjectResult.intSearchEngineID,tblSearchEngine.strName FROM tblProjectResult LEFT JOIN tblSearchEngine ON tblSearchEngine.intSearchEngineID = tblProjectResult.intSearchEngineID WHERE intProjectID = " + this.ProjectID.Value + " AND (dtDateParsed >= '" + date1.ToString("yyyy-MM-dd") + "' AND  dtDateParsed <= '" + date2.ToString("yyyy-MM-dd") + "')");
             if (this.ProjectKeywordID.HasValue)
             {
                 builder.Append(" AND intProjectKeywordId = " + this.ProjectKeywordID.Value);
