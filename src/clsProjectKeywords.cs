@@ -23,14 +23,14 @@ namespace BradaNex
         public static int? _KID = null;
         public static int? KID
         {
-            get { if (_KID != null) return (int)_KID; else return (int?)null; }
+            get { if (_KID != null) return _KID; else return null; }
             set { _KID = value; }
         }
 
         public static int? _KGID = null;
         public static int? KGID
         {
-            get { if (_KGID != null) return (int)_KGID; else return (int?)null; }
+            get { if (_KGID != null) return _KGID; else return null; }
             set { _KGID = value; }
         }
         
@@ -54,19 +54,19 @@ namespace BradaNex
         }
         public int? KeywordID
         {
-            get { if (_KeywordID != null) return (int)_KeywordID; else return (int?)null; }
+            get { if (_KeywordID != null) return _KeywordID; else return null; }
             set { _KeywordID = value; }
         }
 
         public int? ProjectID
         {
-            get { if (_ProjectID != null) return (int)_ProjectID; else return (int?)null; }
+            get { if (_ProjectID != null) return _ProjectID; else return null; }
             set { _ProjectID = value; }
         }
 
         public int? intProjectKeywordGroupID
         {
-            get { if (_intProjectKeywordGroupID != null) return (int)_intProjectKeywordGroupID; else return (int?)null; }
+            get { if (_intProjectKeywordGroupID != null) return _intProjectKeywordGroupID; else return null; }
             set { _intProjectKeywordGroupID = value; }
         }
 
@@ -80,7 +80,7 @@ namespace BradaNex
         private bool? _filterIsActive;
         public bool? filterIsActive
         {
-            get { if (_filterIsActive != null) return (bool)_filterIsActive; else return (bool?)null; }
+            get { if (_filterIsActive != null) return _filterIsActive; else return null; }
             set { _filterIsActive = value; }
         }
 
@@ -122,14 +122,14 @@ namespace BradaNex
                     ",intProjectID=" + this.ProjectID.Value + ",intProjectKeywordGroupID=" + this.intProjectKeywordGroupID.Value + 
                     " WHERE intProjectKeywordID=" + this.KeywordID.Value + "");
                     objDB.AddInParameter(objCmd, "@Keyword", DbType.String, this.Keyword ?? string.Empty);
-                    return (int)objDB.ExecuteNonQuery(objCmd);
+                    return objDB.ExecuteNonQuery(objCmd);
                 }
                 else
                 {
                     objCmd = objDB.GetSqlStringCommand("INSERT INTO tblProjectKeywords(intProjectID,strKeyword,strLocalSearchVolume,strCompetition,isActive,intProjectKeywordGroupID) " +
                     "VALUES (" + this.ProjectID.Value + ",@Keyword," + locSearchVol + "," + comp + ",'" + IsActive.ToString().ToUpper() + "'," + this.intProjectKeywordGroupID.Value + ")");
                     objDB.AddInParameter(objCmd, "@Keyword", DbType.String, this.Keyword ?? string.Empty);
-                    return (int)objDB.ExecuteNonQuery(objCmd);
+                    return objDB.ExecuteNonQuery(objCmd);
                 }
             }
             else
@@ -155,7 +155,7 @@ namespace BradaNex
                     objCmd = objDB.GetSqlStringCommand("INSERT INTO tblProjectKeywords(intProjectID,strKeyword,strLocalSearchVolume,strCompetition,intProjectKeywordGroupID,isActive) " +
                    "VALUES (" + this.ProjectID.Value + ",@Keyword," + locSearchVol + "," + comp + "," + this.intProjectKeywordGroupID.Value + ",'TRUE')");
                     objDB.AddInParameter(objCmd, "@Keyword", DbType.String, this.Keyword ?? string.Empty);
-                    return (int)objDB.ExecuteNonQuery(objCmd);
+                    return objDB.ExecuteNonQuery(objCmd);
                 }
                 else
                 {
@@ -190,7 +190,7 @@ namespace BradaNex
             // -1, no SQL is built and nothing runs.
             if (this.intProjectKeywordGroupID != null && status != -1)
             {
-                objSB.Append("UPDATE tblProjectKeywords SET intProjectKeywordGroupID=" + this.intProjectKeywordGroupID.Value + ",isActive='" + activeStatus.ToString().ToUpper() + "' WHERE intProjectKeywordID=" + KeywordID.Value + "");
+                objSB.Append("UPDATE tblProjectKeywords SET intProjectKeywordGroupID=" + this.intProjectKeywordGroupID.Value + ",isActive='" + activeStatus.ToUpper() + "' WHERE intProjectKeywordID=" + KeywordID.Value + "");
             }
             else if (this.intProjectKeywordGroupID != null && status == -1)
             {
@@ -198,7 +198,7 @@ namespace BradaNex
             }
             else if (this.intProjectKeywordGroupID == null && status != -1)
             {
-                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToString().ToUpper() + "' WHERE intProjectKeywordID=" + KeywordID.Value + "");                
+                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToUpper() + "' WHERE intProjectKeywordID=" + KeywordID.Value + "");                
             }
             if (objSB.Length > 0)
             {
@@ -224,11 +224,11 @@ namespace BradaNex
             // leaves the builder empty, so nothing runs.
             if (this.intProjectKeywordGroupID != null && status != -1)
             {
-                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToString().ToUpper() + "' WHERE intProjectKeywordID in (" + idList + ")");                
+                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToUpper() + "' WHERE intProjectKeywordID in (" + idList + ")");                
             }            
             else if (this.intProjectKeywordGroupID == null && status != -1)
             {
-                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToString().ToUpper() + "' WHERE intProjectKeywordID in (" + idList + ")");               
+                objSB.Append("UPDATE tblProjectKeywords SET isActive='" + activeStatus.ToUpper() + "' WHERE intProjectKeywordID in (" + idList + ")");               
             }
             if (objSB.Length > 0)
             {
@@ -388,7 +388,7 @@ namespace BradaNex
             // When rows match, only the first row's ID is kept. That sets KeywordID, so
             // KeywordAddEditExport then updates the existing row instead of inserting a second
             // one.
-            int cnt = Convert.ToInt32(_dsKW.Tables[0].Rows.Count);
+            int cnt = _dsKW.Tables[0].Rows.Count;
             if (cnt > 0)
             {
                 this.KeywordID = Convert.ToInt32(_dsKW.Tables[0].Rows[0]["intProjectKeywordID"]);

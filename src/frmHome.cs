@@ -460,7 +460,7 @@ namespace BradaNex
                     strBody.Append("<tr><td colspan='2'>An error occurred in saving Rank of project in Database.  Below are the error details:</td></tr>");
                     strBody.Append("<tr><td style='height: 20px;'>");
                     strBody.Append("<table border='0' cellpadding='2' width='100%' cellspacing='2'>");
-                    strBody.Append("<tr><td><b>System User Name:</b> " + WindowsIdentity.GetCurrent().Name.ToString() + "</td></tr>");
+                    strBody.Append("<tr><td><b>System User Name:</b> " + WindowsIdentity.GetCurrent().Name + "</td></tr>");
                     strBody.Append("<tr><td><b>Date and Time:</b> " + DateTime.Now + "</td></tr>");
                     strBody.Append("<tr><td><b>Domain Name:</b> " + lblProjectName.Text + "</td></tr>");
                     strBody.Append("<tr><td><b>Keyword:</b> " + keywordName + "</td></tr>");
