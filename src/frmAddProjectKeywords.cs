@@ -316,7 +316,7 @@ namespace BradaNex
         private void txtLocalSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Every key that is not a digit is blocked first. The checks below then let through a
-            // leading minus, a single decimal point and Backspace (char 8).
+            // leading minus, a single decimal point and Backspace.
             if (!Char.IsDigit(e.KeyChar))
                 e.Handled = true;
             // A minus is allowed only at the caret's start position. It is not checked against a
@@ -326,7 +326,7 @@ namespace BradaNex
             // A decimal point is allowed only while the text has none, so "1.2.3" cannot be typed.
             if ((e.KeyChar == '.') & (this.txtLocalSearch.Text.IndexOf(".") == -1))
                 e.Handled = false;
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
                 e.Handled = false;
         }
 
@@ -345,7 +345,7 @@ namespace BradaNex
                 e.Handled = false;
             if ((e.KeyChar == '.') & (this.txtCompetition.Text.IndexOf(".") == -1))
                 e.Handled = false;
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
                 e.Handled = false;
         }
         /// <summary>
