@@ -16,7 +16,7 @@ namespace BradaNex
         /// changed the text and warn before saving. It is static, so it keeps its value across
         /// instances of the form.
         /// </summary>
-        public static string strKeywordComapare;
+        public static string strKeywordCompare;
 
         /// <summary>
         /// frmAddProjectKeywords constructor which intializes the component.
@@ -140,7 +140,7 @@ namespace BradaNex
             if (dtblKeywordInitial.Rows.Count > 0)
             {
                 txtKeyword.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strKeyword"]);
-                strKeywordComapare = Convert.ToString(dtblKeywordInitial.Rows[0]["strKeyword"]);
+                strKeywordCompare = Convert.ToString(dtblKeywordInitial.Rows[0]["strKeyword"]);
                 // The numbers are shown with a point, the only separator the key filters let through.
                 txtCompetition.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strCompetition"], CultureInfo.InvariantCulture);
                 txtLocalSearch.Text = Convert.ToString(dtblKeywordInitial.Rows[0]["strLocalSearchVolume"], CultureInfo.InvariantCulture);
@@ -266,8 +266,8 @@ namespace BradaNex
                 {
                     // The comparison runs on the text after ReplaceSpecialCharacter, because that
                     // is the form SaveKeyword stores and the form that was loaded into
-                    // strKeywordComapare.
-                    if (!strKeywordComapare.Equals(clsGeneral.ReplaceSpecialCharacter(txtKeyword.Text.Trim())))
+                    // strKeywordCompare.
+                    if (!strKeywordCompare.Equals(clsGeneral.ReplaceSpecialCharacter(txtKeyword.Text.Trim())))
                     {
 
                         // Renaming an existing keyword keeps its stored ranks. Yes saves anyway;
@@ -279,7 +279,7 @@ namespace BradaNex
                                 SaveKeyword();
                                 break;
                             case DialogResult.No:
-                                txtKeyword.Text = strKeywordComapare;
+                                txtKeyword.Text = strKeywordCompare;
                                 txtKeyword.Focus();
                                 break;
                         }

@@ -315,7 +315,7 @@ namespace BradaNex
             cboParserType.SelectedIndex = 0;
         }
 
-        private void BindPasterDomains()
+        private void BindParserDomains()
         {
             // Only the Google parser has a domain list. Any other parser shows just a placeholder
             // entry, and its SelectedValue is null, so SetURL leaves the URL label unchanged.
@@ -558,7 +558,7 @@ namespace BradaNex
 
         private void cboParserType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BindPasterDomains();
+            BindParserDomains();
             SetURL();
             // Clears the parser type error as soon as a real type is chosen, without waiting for
             // Save.
@@ -581,10 +581,10 @@ namespace BradaNex
 
         private void frmAddSearchEngine_Load(object sender, EventArgs e)
         {
-            // Parser types are bound before domains because BindPasterDomains reads the selected
+            // Parser types are bound before domains because BindParserDomains reads the selected
             // parser type.
             BindParserType();
-            BindPasterDomains();
+            BindParserDomains();
             // A non-null SID means the form is editing an existing entry, so its stored values are
             // loaded.
             if (clsSearchEngine.SID != null)
